@@ -34,8 +34,6 @@ public class MenuButtons : MonoBehaviour {
     public static bool NextButtonIsPressed;
 
     void Awake() {
-        // Cleared on every scene load so a press from an earlier scene cannot leak into this one.
-        NextButtonIsPressed = false;
         if (ForTesting != null)
         {
             ForTesting.gameObject.SetActive(false);

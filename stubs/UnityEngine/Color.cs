@@ -1,0 +1,16 @@
+// Stand-in for UnityEngine.Color of the Unity engine, which is not rebuilt here.
+namespace UnityEngine
+{
+    public struct Color
+    {
+        public float r, g, b, a;
+
+        public Color(float r, float g, float b, float a)
+        {
+            this.r = r;
+            this.g = g;
+            this.b = b;
+            this.a = a;
+        }
+    }
+}
