@@ -1,6 +1,5 @@
 // Stand-in for UnityEngine.Texture2D of the Unity engine, which is not rebuilt here: RGB pixels,
 // encoded to PNG by the NuGet package StbImageWriteSharp.
-using System;
 using System.IO;
 using StbImageWriteSharp;
 
@@ -18,14 +17,12 @@ namespace UnityEngine
             pixels = new byte[width * height * 3];
         }
 
-        /// <summary>Copies the rectangle of the screen, which is blank here as the renderer is not rebuilt.</summary>
+        /// <summary>
+        /// Copies the rectangle of the screen. The screen is blank here, as the renderer is not
+        /// rebuilt, and the texture's pixels are already that blank black.
+        /// </summary>
         public void ReadPixels(Rect source, int destX, int destY)
         {
-            for (int row = 0; row < (int)source.height && destY + row < height; row++)
-            {
-                var start = ((destY + row) * width + destX) * 3;
-                Array.Clear(pixels, start, Math.Min((int)source.width, width - destX) * 3);
-            }
         }
 
         public void Apply()
