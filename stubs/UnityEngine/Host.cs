@@ -44,14 +44,10 @@ namespace UnityEngine
         /// <summary>A new run of the game on an empty scene of that name: settings, time, input, screen and ads as at launch.</summary>
         public static void Reset(string levelName)
         {
-            scene.Clear();
+            Load(levelName);
             destroyed.Clear();
-            invokes.Clear();
-            routines.Clear();
-            levelToLoad = null;
             time = 0;
             Time.timeScale = 1;
-            Application.loadedLevelName = levelName;
             PlayerPrefs.DeleteAll();
             OpenedUrls.Clear();
             QuitAsked = false;
@@ -141,14 +137,20 @@ namespace UnityEngine
             destroyed.Clear();
             if (levelToLoad != null)
             {
-                scene.Clear();
-                invokes.Clear();
-                routines.Clear();
-                Application.loadedLevelName = levelToLoad;
-                levelToLoad = null;
+                Load(levelToLoad);
             }
             Input.pressed = Input.released = false;
             Input.key = null;
+        }
+
+        /// <summary>The scene's objects go, with their Invokes and coroutines, and the level's name is the new one.</summary>
+        static void Load(string levelName)
+        {
+            scene.Clear();
+            invokes.Clear();
+            routines.Clear();
+            Application.loadedLevelName = levelName;
+            levelToLoad = null;
         }
 
         static void ForEachScript(Func<MonoBehaviour, bool> when, Action<MonoBehaviour> message)
@@ -168,8 +170,8 @@ namespace UnityEngine
         /// <summary>Calls a script's method by name; an exception is printed and the frame goes on.</summary>
         internal static object Send(Component target, string methodName, object value = null)
         {
-            var method = target.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            if (!(target is MonoBehaviour) || method == null)
+            var method = target is MonoBehaviour ? target.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) : null;
+            if (method == null)
             {
                 return null;
             }
