@@ -57,8 +57,10 @@ public class InsertingFuel : MonoBehaviour {
         FuelBarObj.GetComponent<FuelBarScript>().FuelBar.fillAmount += .1f * Time.deltaTime;
         if (FuelBarObj.GetComponent<FuelBarScript>().FuelBar.fillAmount >= 1)
         {
-            // Clearing the flag first stops new refill calls from being queued.
+            // Clearing the flag first stops new refill calls from being queued; those already
+            // queued are cancelled.
             FuelBarScript.FillFuel = false;
+            CancelInvoke("StartInsertingFuel");
             GetComponent<Animator>().Play("FuelhandleExit");
             // Waits one second for the exit animation before the car is released and this pump is
             // hidden.

@@ -54,9 +54,12 @@ public class MenuButtons : MonoBehaviour {
             }
             else 
             {
-                // With music off, the texture swap happens only on buttons in a scene that has a
-                // "Music" object, whatever role they play.
-                gameObject.GetComponent<GUITexture>().texture = ClickTexture;
+                // With music off, the music button in a scene that has a "Music" object shows its
+                // clicked texture.
+                if (MusicOnOffButton)
+                {
+                    gameObject.GetComponent<GUITexture>().texture = ClickTexture;
+                }
 
                 MusicObj.GetComponent<AudioSource>().Stop();
             }
@@ -125,8 +128,8 @@ public class MenuButtons : MonoBehaviour {
     void Update() {
 
         // GetMouseButton is true on every frame the button is held, so these held-press handlers
-        // can fire several frames in a row; the toggles further down use GetMouseButtonUp to fire
-        // once.
+        // can fire several frames in a row; the link buttons use GetMouseButtonDown and the
+        // toggles further down GetMouseButtonUp to fire once.
         if (RetryButton && Input.GetMouseButton(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
         {
             SoundEffectsHelper.Instance.ButtonClickSoundEffect();
@@ -155,7 +158,7 @@ public class MenuButtons : MonoBehaviour {
             }
         }
 
-        if(GameLinkButton && Input.GetMouseButton(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
+        if(GameLinkButton && Input.GetMouseButtonDown(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
         {
             // The object's name picks the store link, so renaming the object in the scene changes
             // which game opens.
@@ -214,35 +217,33 @@ public class MenuButtons : MonoBehaviour {
             Application.Quit();
         }
 
-        if (RateUsButton && Input.GetMouseButton(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
+        if (RateUsButton && Input.GetMouseButtonDown(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
         {
             ChaneOpacity(gameObject.GetComponent<GUITexture>());
             Application.OpenURL("https://play.google.com/store/apps/details?id=com.examplestudio.real.auto.chingchi.rickshaw.drive");
         }
-        if (DesertTruck_AD && Input.GetMouseButton(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
+        if (DesertTruck_AD && Input.GetMouseButtonDown(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
         {
             Application.OpenURL("https://play.google.com/store/apps/details?id=com.examplestudio.extreme.desert.truck.cargo");
         }
-        if (CargoTruck_AD && Input.GetMouseButton(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
+        if (CargoTruck_AD && Input.GetMouseButtonDown(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
         {
             Application.OpenURL("https://play.google.com/store/apps/details?id=com.examplestudio.truck.cargo.hill.drive");
         }
-        if (Train_AD && Input.GetMouseButton(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
+        if (Train_AD && Input.GetMouseButtonDown(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
         {
             Application.OpenURL("https://play.google.com/store/apps/details?id=com.examplestudio.trains.bullet.sim.subway.free");
         }
-        if (StuntCar_Ad && Input.GetMouseButton(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
+        if (StuntCar_Ad && Input.GetMouseButtonDown(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
         {
             Application.OpenURL("https://play.google.com/store/apps/details?id=com.examplestudio.extreme.stunts.cars.sim.free");
         }
-        if (ChingchiLoader_Ad && Input.GetMouseButton(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
+        if (ChingchiLoader_Ad && Input.GetMouseButtonDown(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
         {
             Application.OpenURL("https://play.google.com/store/apps/details?id=com.examplestudio.drive.offroad.chingchi.loader");
         }
-        // Operator precedence makes this (click on a resume button) OR ChangeControl.ResumeButton,
-        // so the external flag triggers the block on any instance, even one that is not a resume
-        // button.
-        if (ResumeButton && Input.GetMouseButtonDown(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition) || ChangeControl.ResumeButton)
+        // A resume button resumes on its own click or when ChangeControl sets the external flag.
+        if (ResumeButton && (Input.GetMouseButtonDown(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition) || ChangeControl.ResumeButton))
         {
             SoundEffectsHelper.Instance.ButtonClickSoundEffect();
             RCCCarControllerV2.RunSound = true;

@@ -41,12 +41,13 @@ public class MultipleSharing : MonoBehaviour {
 		// incomplete buffer.
 		yield return new WaitForEndOfFrame();
 
-		// Full-screen RGB24 with mipmaps; a new texture is made per share and not destroyed here.
+		// Full-screen RGB24 with mipmaps; a new texture is made per share and destroyed once encoded.
 		Texture2D screenTexture = new Texture2D(Screen.width,Screen.height,TextureFormat.RGB24,true);
 		screenTexture.ReadPixels(new Rect(0,0,Screen.width,Screen.height),0,0);
 		screenTexture.Apply();
 
 		byte[] dataToSave = screenTexture.EncodeToPNG();
+		Destroy(screenTexture);
 
 		// File name has one-second precision, so two shares within the same second overwrite one
 		// file.

@@ -22,9 +22,9 @@ public class lightScript : MonoBehaviour {
 
 		if (Impact) {
 
-			// The step grows with frame rate. At 60 fps each frame removes 60 × 49 × 0.0001 ≈
-			// 0.29, so the light fades out in about 24 frames.
-			gameObject.GetComponent<Light>().intensity -= ((1 / Time.deltaTime) * Sqr * .0001f);
+			// Each second removes 49 × 0.36 ≈ 17.6, so the light fades out in about 0.4 seconds
+			// (24 frames at 60 fps).
+			gameObject.GetComponent<Light>().intensity -= (Time.deltaTime * Sqr * .36f);
 
 			if (gameObject.GetComponent<Light>().intensity <= 0.0f) {
 

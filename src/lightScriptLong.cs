@@ -22,9 +22,9 @@ public class lightScriptLong : MonoBehaviour {
 		
 		if (Impact) {
 			
-			// Uses half the factor of lightScript. At 60 fps each frame removes 60 × 25 × 0.00005
-			// = 0.075, so intensity 5 reaches zero in about 67 frames.
-			gameObject.GetComponent<Light>().intensity -= ((1 / Time.deltaTime) * Sqr * .00005f);
+			// Uses half the factor of lightScript. Each second removes 25 × 0.18 = 4.5, so intensity
+			// 5 reaches zero in about 1.1 seconds (67 frames at 60 fps).
+			gameObject.GetComponent<Light>().intensity -= (Time.deltaTime * Sqr * .18f);
 			
 			if (gameObject.GetComponent<Light>().intensity <= 0.0f) {
 				

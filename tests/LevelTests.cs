@@ -307,10 +307,10 @@ public class LevelTests
         var texture = wheel.GetComponent<GUITexture>().texture = new Texture();
         var change = wheel.AddComponent<ChangeControl>();
         (change.Car1, change.Car2, change.Car3, change.ClickTexture) = (cars[0].gameObject, cars[1].gameObject, cars[2].gameObject, new Texture());
+        Scene.Menu("Settings", 300).MenuSettingButton = true;
         Host.Run(0.1f);
         Assert.All(cars, car => Assert.False(car.steeringWheelControl));
-        Scene.Click(wheel);
-        Host.Frame();
+        Assert.DoesNotContain("Exception", Scene.Printed(() => { Scene.Click(wheel); Host.Frame(); }));
         Assert.All(cars, car => Assert.True(car.steeringWheelControl));
         Assert.False(pauseMenu.activeSelf);
         Assert.Equal(1, Time.timeScale);

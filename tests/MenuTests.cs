@@ -186,10 +186,12 @@ public class MenuTests
             music.MenuMusicOnOffButton = true;
             music.GetComponent<GUITexture>().texture = on;
             music.ClickTexture = off;
+            Scene.Menu("Play", 100).GetComponent<GUITexture>().texture = on;
             Host.Frame();
             return player;
         }
         Assert.False(NextSceneMusic().isPlaying);
+        Assert.Same(on, GameObject.Find("Play").GetComponent<GUITexture>().texture);
         Scene.Click(music.gameObject);
         Assert.True(MenuButtons.Music1);
         Application.LoadLevel("MainMenu");

@@ -15,6 +15,7 @@ static class Scene
         Host.Reset(level);
         MenuButtons.Music1 = MenuButtons.Sound = MenuButtons.AutoFireFunctionality = true;
         MenuButtons.NextButtonIsPressed = false;
+        ChangeControl.ResumeButton = false;
         RCCUIController.GasOrReversing = false;
         FuelBarScript.FillFuel = false;
     }

@@ -124,8 +124,10 @@ namespace UnityEngine
             ForEachScript(s => s.enabled && s.started, s => Send(s, "Update"));
             foreach (var call in invokes.Where(c => c.due <= time).OrderBy(c => c.due).ToList())
             {
-                invokes.Remove(call);
-                Send(call.target, call.method);
+                if (invokes.Remove(call))
+                {
+                    Send(call.target, call.method);
+                }
             }
             Resume(r => r.wait is WaitForSeconds ? r.due <= time : r.wait == null && r.frame < frame);
             ForEachScript(s => s.enabled && s.started, s => Send(s, "OnGUI"));
@@ -227,7 +229,10 @@ namespace UnityEngine
                 routines.RemoveAll(r => r.owner == component);
                 return;
             }
-            var gameObject = (GameObject)gone;
+            if (!(gone is GameObject gameObject))
+            {
+                return;
+            }
             foreach (Transform child in gameObject.transform)
             {
                 Remove(child.gameObject);

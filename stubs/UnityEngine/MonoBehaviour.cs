@@ -20,6 +20,11 @@ namespace UnityEngine
             Host.invokes.Add(new Host.Call { target = this, method = methodName, due = Host.time + time });
         }
 
+        public void CancelInvoke(string methodName)
+        {
+            Host.invokes.RemoveAll(c => c.target == this && c.method == methodName);
+        }
+
         public void StartCoroutine(string methodName)
         {
             StartCoroutine((IEnumerator)Host.Send(this, methodName, null));

@@ -4,7 +4,7 @@ namespace UnityEngine
 {
     public class Object
     {
-        /// <summary>Removes a GameObject (with its children) or a component at the end of the frame.</summary>
+        /// <summary>Removes a GameObject (with its children) or a component at the end of the frame; an asset such as a texture has nothing to free here.</summary>
         public static void Destroy(Object obj)
         {
             Host.destroyed.Add(obj);
