@@ -50,20 +50,13 @@ public class HelperTests
         Assert.NotNull(GameObject.Find("Glow"));
         Host.Run(0.8f);
         Assert.Null(GameObject.Find("Glow"));
-        try
-        {
-            // The fade takes the same time at another frame rate.
-            Host.FrameLength = 1f / 120;
-            new GameObject("Glow").AddComponent<Light>().gameObject.AddComponent<lightScriptLong>();
-            Host.Run(1);
-            Assert.NotNull(GameObject.Find("Glow"));
-            Host.Run(0.2f);
-            Assert.Null(GameObject.Find("Glow"));
-        }
-        finally
-        {
-            Host.FrameLength = 1f / 60;
-        }
+        // The fade takes the same time at another frame rate.
+        Host.FrameLength = 1f / 120;
+        new GameObject("Glow").AddComponent<Light>().gameObject.AddComponent<lightScriptLong>();
+        Host.Run(1);
+        Assert.NotNull(GameObject.Find("Glow"));
+        Host.Run(0.2f);
+        Assert.Null(GameObject.Find("Glow"));
 
         var loop = new GameObject("Exhaust").AddComponent<loopScript>();
         loop.chosenEffect = new GameObject("Smoke");

@@ -41,12 +41,13 @@ namespace UnityEngine
         public static readonly List<string> OpenedUrls = new List<string>();
         public static bool QuitAsked;
 
-        /// <summary>A new run of the game on an empty scene of that name: settings, time, input, screen and ads as at launch.</summary>
+        /// <summary>A new run of the game on an empty scene of that name: settings, time, frame length, input, screen and ads as at launch.</summary>
         public static void Reset(string levelName)
         {
             Load(levelName);
             destroyed.Clear();
             time = 0;
+            FrameLength = 1f / 60;
             Time.timeScale = 1;
             PlayerPrefs.DeleteAll();
             OpenedUrls.Clear();
