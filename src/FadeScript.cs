@@ -63,7 +63,7 @@ public class FadeScript : MonoBehaviour {
             }
             else
             {
-               if (OnlyOnce&&OnlyOnce)
+               if (OnlyOnce)
                 {
                     // Set before the ad is tried, so it is cleared even when no ad is shown.
                     ButtonScript.ShowStartApp = false;
