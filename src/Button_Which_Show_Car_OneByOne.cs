@@ -120,7 +120,7 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour {
        }
 	}
 
-    void ChaneOpacity(GUITexture Obj)
+    void ChangeOpacity(GUITexture Obj)
     {
         Color temp = Obj.GetComponent<GUITexture>().color;
         temp.a = 0.2f;

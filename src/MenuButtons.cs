@@ -140,7 +140,7 @@ public class MenuButtons : MonoBehaviour {
             {
                 Loading.SetActive(true);
             }
-            ChaneOpacity(gameObject.GetComponent<GUITexture>());
+            ChangeOpacity(gameObject.GetComponent<GUITexture>());
             // Reloads whichever scene name was last stored under "RestartLevelName"; if nothing
             // was stored, the name is empty.
             Application.LoadLevel(PlayerPrefs.GetString("RestartLevelName"));
@@ -179,7 +179,7 @@ public class MenuButtons : MonoBehaviour {
             {
                 Loading.SetActive(true);
             }
-            ChaneOpacity(gameObject.GetComponent<GUITexture>());
+            ChangeOpacity(gameObject.GetComponent<GUITexture>());
             // togglePause flips timeScale, so the next line forces it back to 1 whatever the prior
             // state was.
             paused = togglePause();
@@ -202,7 +202,7 @@ public class MenuButtons : MonoBehaviour {
             {
                 Loading.SetActive(true);
             }
-            ChaneOpacity(gameObject.GetComponent<GUITexture>());
+            ChangeOpacity(gameObject.GetComponent<GUITexture>());
 
 
             PlayerPrefs.SetInt("Menu",1);
@@ -211,7 +211,7 @@ public class MenuButtons : MonoBehaviour {
         if (CloseButton && Input.GetMouseButton(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
         {
             SoundEffectsHelper.Instance.ButtonClickSoundEffect();
-            ChaneOpacity(gameObject.GetComponent<GUITexture>());
+            ChangeOpacity(gameObject.GetComponent<GUITexture>());
 
             PlayerPrefs.SetInt("Menu", 0);
             Application.Quit();
@@ -219,7 +219,7 @@ public class MenuButtons : MonoBehaviour {
 
         if (RateUsButton && Input.GetMouseButtonDown(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
         {
-            ChaneOpacity(gameObject.GetComponent<GUITexture>());
+            ChangeOpacity(gameObject.GetComponent<GUITexture>());
             Application.OpenURL("https://play.google.com/store/apps/details?id=com.examplestudio.real.auto.chingchi.rickshaw.drive");
         }
         if (DesertTruck_AD && Input.GetMouseButtonDown(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
@@ -312,7 +312,7 @@ public class MenuButtons : MonoBehaviour {
             {
                 Loading.SetActive(true);
             }
-            ChaneOpacity(gameObject.GetComponent<GUITexture>());
+            ChangeOpacity(gameObject.GetComponent<GUITexture>());
             PlayerPrefs.SetInt("Menu", 0);
             Application.LoadLevel("MainMenu");
         }
@@ -320,20 +320,20 @@ public class MenuButtons : MonoBehaviour {
         {
             PlayerPrefs.SetInt("StartApp", 1);
             SoundEffectsHelper.Instance.ButtonClickSoundEffect();
-            ChaneOpacity(gameObject.GetComponent<GUITexture>());
+            ChangeOpacity(gameObject.GetComponent<GUITexture>());
             paused = togglePause();
             Application.LoadLevel("Loading");
         }
         if (MenuSettingButton && Input.GetMouseButtonUp(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
         {
             SoundEffectsHelper.Instance.ButtonClickSoundEffect();
-            ChaneOpacity(gameObject.GetComponent<GUITexture>());
+            ChangeOpacity(gameObject.GetComponent<GUITexture>());
             Application.LoadLevel("MenuSetting");
         }
         if (MoreGamesButton && Input.GetMouseButtonUp(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
         {
             SoundEffectsHelper.Instance.ButtonClickSoundEffect();
-            ChaneOpacity(gameObject.GetComponent<GUITexture>());
+            ChangeOpacity(gameObject.GetComponent<GUITexture>());
             Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Studio");
         }
         if (NoButton && Input.GetMouseButtonUp(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))
@@ -404,7 +404,7 @@ public class MenuButtons : MonoBehaviour {
             {
                 Loading.SetActive(true);
             }
-            ChaneOpacity(gameObject.GetComponent<GUITexture>());
+            ChangeOpacity(gameObject.GetComponent<GUITexture>());
 
             print("Which_Level: " + PlayerPrefs.GetInt("WhichLevel1"));
             print("Level_Selected: " + PlayerPrefs.GetInt("LevelSelected"));
@@ -521,7 +521,7 @@ public class MenuButtons : MonoBehaviour {
     /// <summary>
     /// Dims this object's texture to 20% alpha as press feedback; the parameter is not used.
     /// </summary>
-    void ChaneOpacity(GUITexture Obj)
+    void ChangeOpacity(GUITexture Obj)
     {
         Color TexColor = GetComponent<GUITexture>().color;
         TexColor.a = 0.2f;
