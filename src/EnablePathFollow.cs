@@ -13,7 +13,7 @@ public class EnablePathFollow : MonoBehaviour
     /// </summary>
     void OnBecameVisible()
     {
-        transform.parent.parent.transform.GetComponent<PathFollow>().enabled=true ;
+        transform.parent.parent.GetComponent<PathFollow>().enabled=true ;
         Once = true;
     }
     void OnBecameInvisible()
